@@ -1,0 +1,14 @@
+using System.Text;
+using System.Windows.Forms;
+
+internal sealed class DefaultText
+{
+	/// <summary>
+	/// The value is decoded once, when the object is constructed.
+	/// </summary>
+	private string defaultValue = StringDecoder.GetString(-886608510);
+
+	public DefaultText()
+	{
+	}
+}

@@ -1,0 +1,16 @@
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+internal sealed class Item
+{
+	/// <summary>
+	/// Each item holds one amount per cycle entry.
+	/// </summary>
+	internal double Amount;
+
+	internal Biorythm.j Detail;
+
+	public Item()
+	{
+	}
+}
