@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
@@ -10,5 +12,10 @@ internal sealed class DefaultText
 
 	public DefaultText()
 	{
+	}
+
+	internal DateTime bt()
+	{
+		return DateTime.Parse(this.defaultValue, CultureInfo.InvariantCulture);
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Drawing.Imaging;
 using System.Text;
 using System.Windows.Forms;
@@ -44,6 +45,22 @@ public sealed partial class MainForm : Form
 	private DefaultText defaultText = new DefaultText();
 
 	/// <summary>
+	/// The cycles in the order of cycleNames, with their periods in days and curve colours.
+	/// </summary>
+	private static readonly Biorythm.j[] cycles = new Biorythm.j[]
+	{
+		new Biorythm.j(23, Color.Red),
+		new Biorythm.j(28, Color.Green),
+		new Biorythm.j(33, Color.Blue),
+		new Biorythm.j(38, Color.DarkOrange)
+	};
+
+	/// <summary>
+	/// The dates the items and the chart were last computed for.
+	/// </summary>
+	private DateRange range;
+
+	/// <summary>
 	/// Items, radioButtons and cycleNames are parallel, with one slot per cycle.
 	/// </summary>
 	private Item[] items = new Item[4];
@@ -74,6 +91,50 @@ public sealed partial class MainForm : Form
 		this.targetDatePicker.Value = DateTime.Now;
 		// The birth date is prefilled from the stored default.
 		this.birthDatePicker.Value = this.defaultText.bt();
+	}
+
+	/// <summary>
+	/// Computes each cycle for the chosen dates and shows the checked one.
+	/// </summary>
+	private void Recalculate(object sender, EventArgs e)
+	{
+		this.range = new DateRange(this.birthDatePicker.Value, this.targetDatePicker.Value);
+		for (int i = 0; i < this.items.Length; i++)
+		{
+			this.items[i] = new Item();
+			this.items[i].Detail = MainForm.cycles[i];
+			this.items[i].Amount = this.items[i].Detail.ValueAt(this.range.Days);
+		}
+		Item selected = this.items[Array.FindIndex(this.radioButtons, button => button.Checked)];
+		this.label2.Text = this.range.Days + " days";
+		this.label4.Text = (int)Math.Round(selected.Amount * 100) + " %";
+		this.pictureBox2.BackColor = selected.Detail.Color;
+		this.pictureBox1.Invalidate();
+	}
+
+	/// <summary>
+	/// Draws the four curves over the 60 days centred on the target date.
+	/// </summary>
+	private void DrawChart(object sender, PaintEventArgs e)
+	{
+		int width = this.pictureBox1.ClientSize.Width;
+		int middle = this.pictureBox1.ClientSize.Height / 2;
+		e.Graphics.DrawLine(Pens.Gray, 0, middle, width, middle);
+		e.Graphics.DrawLine(Pens.Black, width / 2, 0, width / 2, 2 * middle);
+		for (int i = 0; i < this.items.Length; i++)
+		{
+			PointF[] points = new PointF[width];
+			for (int x = 0; x < width; x++)
+			{
+				double day = this.range.Days + (x - width / 2.0) * 60 / width;
+				points[x] = new PointF(x, (float)(middle - this.items[i].Detail.ValueAt(day) * (middle - 4)));
+			}
+			// The checked cycle is drawn thicker.
+			using (Pen pen = new Pen(this.items[i].Detail.Color, this.radioButtons[i].Checked ? 3f : 1f))
+			{
+				e.Graphics.DrawLines(pen, points);
+			}
+		}
 	}
 
 	protected override void Dispose(bool disposing)
