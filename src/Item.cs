@@ -8,7 +8,7 @@ internal sealed class Item
 	/// </summary>
 	internal double Amount;
 
-	internal Biorythm.j Detail;
+	internal Biorythm.Cycle Detail;
 
 	public Item()
 	{

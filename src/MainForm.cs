@@ -47,12 +47,12 @@ public sealed partial class MainForm : Form
 	/// <summary>
 	/// The cycles in the order of cycleNames, with their periods in days and curve colours.
 	/// </summary>
-	private static readonly Biorythm.j[] cycles = new Biorythm.j[]
+	private static readonly Biorythm.Cycle[] cycles = new Biorythm.Cycle[]
 	{
-		new Biorythm.j(23, Color.Red),
-		new Biorythm.j(28, Color.Green),
-		new Biorythm.j(33, Color.Blue),
-		new Biorythm.j(38, Color.DarkOrange)
+		new Biorythm.Cycle(23, Color.Red),
+		new Biorythm.Cycle(28, Color.Green),
+		new Biorythm.Cycle(33, Color.Blue),
+		new Biorythm.Cycle(38, Color.DarkOrange)
 	};
 
 	/// <summary>

@@ -6,7 +6,7 @@ namespace Biorythm
 	/// <summary>
 	/// One biorhythm cycle: its period and the colour its curve is drawn in.
 	/// </summary>
-	internal sealed class j
+	internal sealed class Cycle
 	{
 		/// <summary>
 		/// The length of one cycle, in days.
@@ -15,7 +15,7 @@ namespace Biorythm
 
 		internal Color Color;
 
-		internal j(int period, Color color)
+		internal Cycle(int period, Color color)
 		{
 			this.Period = period;
 			this.Color = color;
