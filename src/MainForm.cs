@@ -87,7 +87,7 @@ public sealed partial class MainForm : Form
 		// The height is fixed and maximizing is disabled.
 		base.Height = 215;
 		base.MaximizeBox = false;
-		d.aa(this);
+		FormHeight.Fix(this);
 		this.targetDatePicker.Value = DateTime.Now;
 		// The birth date is prefilled from the stored default.
 		this.birthDatePicker.Value = this.defaultText.bt();
