@@ -7,7 +7,7 @@ public sealed partial class MainForm
 	/// <summary>
 	/// Creates the controls, lays them out in three rows and wires their events.
 	/// </summary>
-	private void bc()
+	private void InitializeComponent()
 	{
 		this.panel1 = new Panel();
 		this.label1 = new Label();

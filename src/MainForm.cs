@@ -78,7 +78,7 @@ public sealed partial class MainForm : Form
 	public MainForm()
 	{
 		// This must run first, because the control fields are null until then.
-		this.bc();
+		this.InitializeComponent();
 		// The radio buttons are collected so they can be indexed like cycleNames.
 		this.radioButtons[0] = this.radioButton1;
 		this.radioButtons[1] = this.radioButton2;
