@@ -14,7 +14,7 @@ internal sealed class DefaultText
 	{
 	}
 
-	internal DateTime bt()
+	internal DateTime ToDate()
 	{
 		return DateTime.Parse(this.defaultValue, CultureInfo.InvariantCulture);
 	}

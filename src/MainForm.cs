@@ -90,7 +90,7 @@ public sealed partial class MainForm : Form
 		FormHeight.Fix(this);
 		this.targetDatePicker.Value = DateTime.Now;
 		// The birth date is prefilled from the stored default.
-		this.birthDatePicker.Value = this.defaultText.bt();
+		this.birthDatePicker.Value = this.defaultText.ToDate();
 	}
 
 	/// <summary>

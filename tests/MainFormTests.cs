@@ -22,7 +22,7 @@ public sealed class MainFormTests
 	{
 		using (MainForm form = new MainForm())
 		{
-			Assert.AreEqual(new DefaultText().bt(), MainFormTests.Field<DateTimePicker>(form, "birthDatePicker").Value);
+			Assert.AreEqual(new DefaultText().ToDate(), MainFormTests.Field<DateTimePicker>(form, "birthDatePicker").Value);
 			Assert.AreEqual(DateTime.Today, MainFormTests.Field<DateTimePicker>(form, "targetDatePicker").Value.Date);
 			RadioButton[] buttons = MainFormTests.Field<RadioButton[]>(form, "radioButtons");
 			for (int i = 0; i < buttons.Length; i++)
