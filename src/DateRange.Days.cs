@@ -13,12 +13,12 @@ internal sealed partial class DateRange
 		}
 	}
 
-	private void y(DateTime value)
+	private void SetStart(DateTime value)
 	{
 		this.start = value;
 	}
 
-	private void z(DateTime value)
+	private void SetEnd(DateTime value)
 	{
 		this.end = value;
 	}

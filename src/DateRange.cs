@@ -12,7 +12,7 @@ internal sealed partial class DateRange
 	internal DateRange(DateTime startDate, DateTime endDate)
 	{
 		// The time of day is dropped so that only calendar days count.
-		this.y(new DateTime(startDate.Year, startDate.Month, startDate.Day));
-		this.z(new DateTime(endDate.Year, endDate.Month, endDate.Day));
+		this.SetStart(new DateTime(startDate.Year, startDate.Month, startDate.Day));
+		this.SetEnd(new DateTime(endDate.Year, endDate.Month, endDate.Day));
 	}
 }
